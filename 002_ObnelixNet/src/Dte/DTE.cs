@@ -56,7 +56,7 @@ namespace Obnelix.Net.Dte
 				this.dte.Quit ();
 				this.dte=null;
 				// Gives the environment process time to exit before the caller goes on.
-				Thread.Sleep(2000);
+				System.Threading.Thread.Sleep(2000);
 			}
 		}
 
@@ -206,7 +206,7 @@ namespace Obnelix.Net.Dte
 		{
 			// Only processes with a main window count, so a windowless environment started in the
 			// background does not.
-			foreach (Process p in Process.GetProcesses(System.Environment.MachineName))
+			foreach (System.Diagnostics.Process p in System.Diagnostics.Process.GetProcesses(System.Environment.MachineName))
 			{
 				if (p.MainWindowHandle != IntPtr.Zero && p.ProcessName == "devenv")
 				{
