@@ -9,7 +9,6 @@ namespace AnimationStudio
 	/// <summary>
 	/// An image on a SpritePanel that moves, turns, scales and fades along its timeline.
 	/// </summary>
-	[ToolboxItem(false)]
 	public class Sprite : System.ComponentModel.Component
 	{
 		// variables
