@@ -79,8 +79,11 @@ namespace Obnelix.Net.Dte
 		{
 			string regKey = this.dte.RegistryRoot + "\\ProjectMRUList";
 			RegistryKey key = Registry.CurrentUser.OpenSubKey(regKey);
-			// Returns only the most recent list entry; the key may be absent, and then key is null
-			// here.
+			// Returns only the most recent list entry, or null when the key is absent.
+			if (key == null)
+			{
+				return null;
+			}
 			regKey = (string)key.GetValue("File1");
 			key.Close();
 			return regKey;
