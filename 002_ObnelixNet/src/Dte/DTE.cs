@@ -101,9 +101,12 @@ namespace Obnelix.Net.Dte
 				{
 					foreach (ProjectItem di in p.ProjectItems)
 					{
-						// Activates every item of each project whose file name matches exactly,
-						// not a single document.
-						di.Document.Activate();
+						// An item that is not open has no Document, so it is opened first.
+						if (di.Name == strDocName)
+						{
+							di.Open(Constants.vsViewKindPrimary);
+							di.Document.Activate();
+						}
 					}
 				}
 			}
