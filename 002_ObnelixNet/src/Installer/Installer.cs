@@ -73,7 +73,6 @@ namespace Obnelix.Net.Installer
 				strThisPath = System.Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles);
 				rkVS.SetValue("",strThisPath + "\\Obnelix.Net\\Assemblies\\1.1\\");
 			}
-			catch (ArgumentException){}
 			catch (Exception e)
 			{
 				if (dte != null) 
