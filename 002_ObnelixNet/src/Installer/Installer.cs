@@ -72,6 +72,7 @@ namespace Obnelix.Net.Installer
 
 				strThisPath = System.Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles);
 				rkVS.SetValue("",strThisPath + "\\Obnelix.Net\\Assemblies\\1.1\\");
+				rkVS.Close();
 			}
 			catch (Exception e)
 			{
