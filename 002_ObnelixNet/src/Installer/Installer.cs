@@ -112,9 +112,8 @@ namespace Obnelix.Net.Installer
 
 				//delete <assemblyfolder> registry key entry
 				RegistryKey rkVS = Registry.LocalMachine;
-				// DeleteSubKey throws ArgumentException when the key is absent, which skips the
-				// tab removal.
-				rkVS.DeleteSubKey ("Software\\Microsoft\\VisualStudio\\7.1\\AssemblyFolders\\Obnelix.Net");
+				// An absent key is no error here, so the tab removal below still runs.
+				rkVS.DeleteSubKey ("Software\\Microsoft\\VisualStudio\\7.1\\AssemblyFolders\\Obnelix.Net",false);
 
 				// uninstall toolbox items
 				//
