@@ -124,9 +124,7 @@ namespace Obnelix.Net.Dte
 
 		public ToolBoxTab AddToolBoxTab (string strTab)
 		{
-			// The same window GUID serves every toolbox method here; it selects the toolbox
-			// window.
-			Window wndToolBox = this.dte.Windows.Item ("{B1E99781-AB81-11D0-B683-00AA00A3EE26}");
+			Window wndToolBox = this.dte.Windows.Item (Constants.vsWindowKindToolbox);
 			ToolBoxTabs tabs = ((ToolBox)wndToolBox.Object).ToolBoxTabs;
 
 			foreach (ToolBoxTab t in tabs)
@@ -144,7 +142,7 @@ namespace Obnelix.Net.Dte
 
 		public void RemoveToolBoxTab (string strTab)
 		{
-			Window wndToolBox = this.dte.Windows.Item ("{B1E99781-AB81-11D0-B683-00AA00A3EE26}");
+			Window wndToolBox = this.dte.Windows.Item (Constants.vsWindowKindToolbox);
 			ToolBoxTabs tabs = ((ToolBox)wndToolBox.Object).ToolBoxTabs;
 
 			foreach (ToolBoxTab t in tabs)
@@ -170,7 +168,7 @@ namespace Obnelix.Net.Dte
 
 		public void RemoveToolBoxItem (string strTab, string strName)
 		{
-			Window wndToolBox = this.dte.Windows.Item ("{B1E99781-AB81-11D0-B683-00AA00A3EE26}");
+			Window wndToolBox = this.dte.Windows.Item (Constants.vsWindowKindToolbox);
 			ToolBoxTabs tabs = ((ToolBox)wndToolBox.Object).ToolBoxTabs;
 			ToolBoxTab tab = null;
 			
@@ -201,7 +199,7 @@ namespace Obnelix.Net.Dte
 
 		public void ActivateToolBox ()
 		{
-			Window wndToolBox = this.dte.Windows.Item ("{B1E99781-AB81-11D0-B683-00AA00A3EE26}");
+			Window wndToolBox = this.dte.Windows.Item (Constants.vsWindowKindToolbox);
 			if (wndToolBox != null)
 			{
 				wndToolBox.Activate();
