@@ -19,12 +19,11 @@ namespace Obnelix.Net.Dte
 		{
 			// The ProgID is resolved at run time, so this builds without the 7.1 environment
 			// installed and fails only when it runs.
-			Type DMExtType = Type.GetTypeFromProgID("VisualStudio.DTE.7.1");
+			Type dteType = Type.GetTypeFromProgID("VisualStudio.DTE.7.1");
 
-			if (DMExtType != null)
+			if (dteType != null)
 			{
-				object obj = Activator.CreateInstance(DMExtType, true);
-				this.dte = (EnvDTE.DTE)obj;
+				this.dte = (EnvDTE.DTE)Activator.CreateInstance(dteType, true);
 			}
 
 			// Callers get an exception, never an object with a null environment, so the methods
